@@ -4,6 +4,7 @@ using System.Buffers.Binary;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Objects.DataClasses;
+using System.Data.SqlTypes;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
@@ -18,7 +19,7 @@ namespace System.Data.Objects
         internal PropertyInfo Key;
         internal PropertyInfo[] Properties;
         internal Dictionary<string, string> Columns;
-        internal HashSet<string> Identity, Computed, Generated, NotNull;
+        internal HashSet<string> Identity, Computed, Generated, NotNull, DateTimes;
     }
 
     // A referential constraint: the dependent's foreign key refers to the principal's key.
@@ -61,6 +62,7 @@ namespace System.Data.Objects
                     Identity = Columns(columns, c => (string)c.Attribute("StoreGeneratedPattern") == "Identity"),
                     Computed = Columns(columns, c => (string)c.Attribute("StoreGeneratedPattern") == "Computed"),
                     NotNull = Columns(columns, c => (string)c.Attribute("Nullable") == "false"),
+                    DateTimes = Columns(columns, c => (string)c.Attribute("Type") == "datetime"),
                 };
                 set.KeyColumn = set.Columns[set.Key.Name];
                 set.Generated = new HashSet<string>(set.Identity.Concat(set.Computed));
@@ -111,8 +113,8 @@ namespace System.Data.Objects
         internal int Identity;
     }
 
-    // What SQL Server does with this schema: identity keys, row versions, NOT NULL, foreign keys and
-    // optimistic concurrency on the row version. A save works on a copy that is committed whole.
+    // What SQL Server does with this schema: identity keys, row versions, NOT NULL, the range of datetime,
+    // foreign keys and optimistic concurrency on the row version. A save works on a copy that is committed whole.
     sealed class Database
     {
         static readonly Dictionary<string, Database> databases = new Dictionary<string, Database>();
@@ -210,6 +212,11 @@ namespace System.Data.Objects
             if (missing != null)
             {
                 throw new UpdateException("Cannot insert the value NULL into column '" + missing + "', table '" + set.Table + "'; column does not allow nulls.");
+            }
+            var outOfRange = set.DateTimes.FirstOrDefault(c => row[c] is DateTime d && (d < SqlDateTime.MinValue.Value || d > SqlDateTime.MaxValue.Value));
+            if (outOfRange != null)
+            {
+                throw new UpdateException("SqlDateTime overflow in column '" + outOfRange + "', table '" + set.Table + "'. Must be between 1/1/1753 12:00:00 AM and 12/31/9999 11:59:59 PM.");
             }
             table.Rows[row[set.KeyColumn]] = row;
         }
