@@ -147,6 +147,9 @@ namespace System.Data.Objects.DataClasses
         // What a reference refers to, as it stands in memory.
         internal virtual EntityObject Referenced => null;
 
+        // A reference that referred to an entity and has been set to none.
+        internal virtual bool Severed => false;
+
         internal abstract void Link(EntityObject target);
 
         internal abstract void Unlink(EntityObject target);
@@ -186,7 +189,7 @@ namespace System.Data.Objects.DataClasses
             }
             set
             {
-                if (this.value == value)
+                if (Value == value)
                 {
                     return;
                 }
@@ -200,11 +203,17 @@ namespace System.Data.Objects.DataClasses
                 {
                     Inverse((EntityObject)(object)value).Link(Owner);
                 }
+                else if (Owner.EntityState == EntityState.Unchanged)
+                {
+                    Owner.EntityState = EntityState.Modified;
+                }
                 Owner.Context?.FixForeignKeys(Owner);
             }
         }
 
         internal override EntityObject Referenced => (EntityObject)(object)value;
+
+        internal override bool Severed => loaded && value == null;
 
         internal override void Link(EntityObject target)
         {

@@ -153,11 +153,16 @@ namespace System.Data.Objects
         }
 
         // The foreign key follows the referenced principal; one saved in the same transaction has its key in pending.
+        // At save, a reference set to none can't be followed: the foreign key is non-nullable.
         internal void FixForeignKeys(EntityObject dependent, Dictionary<EntityObject, Dictionary<string, object>> pending = null)
         {
             foreach (var end in ((IEntityWithRelationships)dependent).RelationshipManager.Ends)
             {
                 var c = model.Constraints.FirstOrDefault(c => c.RelationshipName == end.RelationshipName && c.Dependent == dependent.Set);
+                if (c != null && pending != null && end.Severed)
+                {
+                    throw new InvalidOperationException("The relationship '" + c.RelationshipName + "' could not be changed because the foreign-key property '" + c.ForeignKey.Name + "' is non-nullable.");
+                }
                 if (c == null || end.Referenced == null)
                 {
                     continue;

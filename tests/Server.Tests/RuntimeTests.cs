@@ -122,6 +122,20 @@ public class RuntimeTests
     }
 
     [Fact]
+    public void VacationWhosePersonIsClearedIsRefusedAtSave()
+    {
+        var workspace = Host.NewWorkspace();
+        var person = AddPerson(workspace, "Ann " + Guid.NewGuid());
+        var vacation = AddVacation(workspace, person, new DateTime(2027, 7, 1), new DateTime(2027, 7, 10));
+        workspace.ApplicationData.SaveChanges();
+
+        var clear = Host.NewWorkspace();
+        clear.ApplicationData.Vacations.GetQuery().Single(v => v.Id == vacation.Id).Person = null;
+        Assert.Throws<InvalidOperationException>(() => clear.ApplicationData.SaveChanges());
+        Assert.Equal(person.Id, Host.NewWorkspace().ApplicationData.Vacations.GetQuery().Single(v => v.Id == vacation.Id).Person.Id);
+    }
+
+    [Fact]
     public void OfTwoWorkspacesChangingOnePersonTheSecondSaveIsRefused()
     {
         var workspace = Host.NewWorkspace();
