@@ -31,7 +31,7 @@ namespace LightSwitchApplication
         }
         #region Generated Code
         [System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "11.3.0.0")]
-        private new LightSwitchApplication.DataWorkspace DataWorkspace
+        private LightSwitchApplication.DataWorkspace DataWorkspace
         {
             get
             {
@@ -39,7 +39,7 @@ namespace LightSwitchApplication
             }
         }
         [System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "11.3.0.0")]
-        private new global::Microsoft.LightSwitch.IApplication<LightSwitchApplication.DataWorkspace> Application
+        private global::Microsoft.LightSwitch.IApplication<LightSwitchApplication.DataWorkspace> Application
         {
             get
             {
@@ -163,7 +163,7 @@ namespace LightSwitchApplication
             static DetailsClass()
             {
                 DetailsClass.__VacationEntry = new Microsoft.LightSwitch.Details.Framework.Base.EntityDetails<LightSwitchApplication.Vacation, LightSwitchApplication.Vacation.DetailsClass>.Entry(new System.Func<Microsoft.LightSwitch.Framework.EntitySet<LightSwitchApplication.Vacation>, LightSwitchApplication.Vacation>(DetailsClass.__Vacation_CreateNew), new System.Action<LightSwitchApplication.Vacation>(DetailsClass.__Vacation_Created), new System.Func<LightSwitchApplication.Vacation, bool>(DetailsClass.__Vacation_AllowSaveWithErrors));
-                Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.Vacation, LightSwitchApplication.Vacation.DetailsClass, int>.Entry __id_local1 = DetailsClass.PropertySetProperties.Id;
+                Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.Vacation, LightSwitchApplication.Vacation.DetailsClass, int>.Entry __IdEntry1 = DetailsClass.PropertySetProperties.Id;
             }
             /// <summary>
             /// This method is called during construction of a new instance of Vacation.EntitySet.
