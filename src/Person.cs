@@ -185,8 +185,7 @@ namespace LightSwitchApplication
             
             private static bool __Person_AllowSaveWithErrors(Person e)
             {
-                bool returnValue = false;
-                return returnValue;
+                return false;
             }
             
             public DetailsClass()
@@ -289,8 +288,7 @@ namespace LightSwitchApplication
 
                 private static bool _Id_ComputeIsReadOnly(Person e)
                 {
-                    bool returnValue = false;
-                    return returnValue;
+                    return false;
                 }
                 
                 private static void _Id_Validate(Person e, EntityValidationResultsBuilder r)
@@ -318,8 +316,7 @@ namespace LightSwitchApplication
 
                 private static bool _RowVersion_ComputeIsReadOnly(Person e)
                 {
-                    bool returnValue = false;
-                    return returnValue;
+                    return false;
                 }
                 
                 private static void _RowVersion_Validate(Person e, EntityValidationResultsBuilder r)
@@ -347,8 +344,7 @@ namespace LightSwitchApplication
 
                 private static bool _Name_ComputeIsReadOnly(Person e)
                 {
-                    bool returnValue = false;
-                    return returnValue;
+                    return false;
                 }
                 
                 private static void _Name_Validate(Person e, EntityValidationResultsBuilder r)
@@ -376,8 +372,7 @@ namespace LightSwitchApplication
 
                 private static bool _Phone_ComputeIsReadOnly(Person e)
                 {
-                    bool returnValue = false;
-                    return returnValue;
+                    return false;
                 }
                 
                 private static void _Phone_Validate(Person e, EntityValidationResultsBuilder r)
@@ -405,8 +400,7 @@ namespace LightSwitchApplication
 
                 private static bool _Email_ComputeIsReadOnly(Person e)
                 {
-                    bool returnValue = false;
-                    return returnValue;
+                    return false;
                 }
                 
                 private static void _Email_Validate(Person e, EntityValidationResultsBuilder r)

@@ -183,8 +183,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static bool __Vacation_AllowSaveWithErrors(LightSwitchApplication.Vacation e)
             {
-                bool result_local1 = false;
-                return result_local1;
+                return false;
             }
             /// <summary>
             /// Default constructor
@@ -337,8 +336,7 @@ namespace LightSwitchApplication
                 }
                 private static bool _Id_ComputeIsReadOnly(LightSwitchApplication.Vacation e)
                 {
-                    bool result_local2 = false;
-                    return result_local2;
+                    return false;
                 }
                 private static void _Id_Validate(LightSwitchApplication.Vacation e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
                 {
@@ -360,8 +358,7 @@ namespace LightSwitchApplication
                 }
                 private static bool _RowVersion_ComputeIsReadOnly(LightSwitchApplication.Vacation e)
                 {
-                    bool result_local2 = false;
-                    return result_local2;
+                    return false;
                 }
                 private static void _RowVersion_Validate(LightSwitchApplication.Vacation e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
                 {
@@ -383,8 +380,7 @@ namespace LightSwitchApplication
                 }
                 private static bool _StartDate_ComputeIsReadOnly(LightSwitchApplication.Vacation e)
                 {
-                    bool result_local2 = false;
-                    return result_local2;
+                    return false;
                 }
                 private static void _StartDate_Validate(LightSwitchApplication.Vacation e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
                 {
@@ -406,8 +402,7 @@ namespace LightSwitchApplication
                 }
                 private static bool _EndDate_ComputeIsReadOnly(LightSwitchApplication.Vacation e)
                 {
-                    bool result_local2 = false;
-                    return result_local2;
+                    return false;
                 }
                 private static void _EndDate_Validate(LightSwitchApplication.Vacation e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
                 {
@@ -429,8 +424,7 @@ namespace LightSwitchApplication
                 }
                 private static bool _Notes_ComputeIsReadOnly(LightSwitchApplication.Vacation e)
                 {
-                    bool result_local2 = false;
-                    return result_local2;
+                    return false;
                 }
                 private static void _Notes_Validate(LightSwitchApplication.Vacation e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
                 {
@@ -453,8 +447,7 @@ namespace LightSwitchApplication
                 }
                 private static bool _Person_ComputeIsReadOnly(LightSwitchApplication.Vacation e)
                 {
-                    bool result_local2 = false;
-                    return result_local2;
+                    return false;
                 }
                 private static void _Person_Validate(LightSwitchApplication.Vacation e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
                 {

@@ -506,8 +506,7 @@ namespace LightSwitchApplication.Implementation {
         /// <returns>An <see cref="System.Linq.IQueryable{Vacation}"/> instance that contains the results of the operation.</returns>
         public System.Linq.IQueryable<Vacation> GetVacationsBetweenDates(System.Nullable<System.DateTime> StartDate, System.Nullable<System.DateTime> EndDate)
         {
-            System.Linq.IQueryable<Vacation> _result = this.GetQuery<Vacation>("Vacations", new object[0]);
-            return _result;
+            return this.GetQuery<Vacation>("Vacations", new object[0]);
         }
         
         #endregion
