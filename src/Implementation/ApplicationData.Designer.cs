@@ -537,10 +537,10 @@ namespace LightSwitchApplication.Implementation {
         /// <returns>The new instance of the <see cref="ApplicationData"/> type.</returns>
         protected override global::LightSwitchApplication.Implementation.ApplicationData CreateObjectContext()
         {
-            string auxAssemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
-            return new global::LightSwitchApplication.Implementation.ApplicationData(base.GetEntityConnectionString("_IntrinsicData", (("res://" + auxAssemblyName + "/ApplicationData.csdl") 
-                            + ("|res://" + auxAssemblyName + "/ApplicationData.ssdl") 
-                            + ("|res://" + (auxAssemblyName + "/ApplicationData.msl"))), "System.Data.SqlClient", true));
+            string assemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+            return new global::LightSwitchApplication.Implementation.ApplicationData(base.GetEntityConnectionString("_IntrinsicData", (("res://" + assemblyName + "/ApplicationData.csdl") 
+                            + ("|res://" + assemblyName + "/ApplicationData.ssdl") 
+                            + ("|res://" + (assemblyName + "/ApplicationData.msl"))), "System.Data.SqlClient", true));
         }
         
         /// <summary>
